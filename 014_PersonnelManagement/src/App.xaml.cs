@@ -1,0 +1,4 @@
+namespace PersonnelManagement {
+    public partial class App : System.Windows.Application {
+    }
+}
