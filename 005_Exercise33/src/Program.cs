@@ -20,7 +20,7 @@ namespace Exercise_3_3 {
             for (zähler = 1; zähler <= grenzwert; zähler++)
             {
                 //Aufsteigende Zählervariable, bis zum angegebenen Grenzwert
-                bool istDurchZweiteilbar = (zähler % 2) == 0;
+                bool istDurchZweiteilbar = zähler > 2 && (zähler % 2) == 0;
 
                 if (istDurchZweiteilbar)
                 {
@@ -28,13 +28,13 @@ namespace Exercise_3_3 {
                     continue;
                 }
                 //Nenner der Restabfrage auf Primzahleigenschaft erhöht sich im Sinne einer Einzelprimfaktorisierung
-                for (nenner = 3; nenner <= zähler; nenner++){
+                for (nenner = 2; nenner <= zähler; nenner++){
 
                     bool durchTeilbar = zähler % nenner == 0;
 
                     if (durchTeilbar)
                     {
-                        // The first divisor found from 3 upward decides the result: 9 stops at 3
+                        // The first divisor found from 2 upward decides the result: 9 stops at 3
                         // and prints nothing, while 7 reaches 7 itself and is printed.
                         if (nenner == zähler)
                         {

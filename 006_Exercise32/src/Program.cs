@@ -8,8 +8,8 @@ namespace Exercise_3_2
         {
             string value ;
             int number;
-            int result = 0;
-            int i;
+            long result = 0;
+            long i;
             
             Console.Write("Bitte geben Sie eine Zahl ein: ");
             value = Console.ReadLine();
@@ -28,8 +28,7 @@ namespace Exercise_3_2
                 }
                 else
                 {
-                    // Overflows silently once the sum exceeds int.MaxValue, e.g. for inputs above
-                    // 65535.
+                    // A long holds the sum and the counter even for n = int.MaxValue.
                     for (i = 1; i <= number; i++)
                     {
                         result += i;

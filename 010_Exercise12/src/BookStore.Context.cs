@@ -1,5 +1,11 @@
 using System.Data.Objects;
 using System.Data.EntityClient;
+using System.Data.Objects.DataClasses;
+using System.Data.Metadata.Edm;
+using Exercise_12;
+
+[assembly: EdmSchemaAttribute()]
+[assembly: EdmRelationshipAttribute("BookStoreModel", "FK_Book_Customer", "Customer", RelationshipMultiplicity.One, typeof(Customer), "Book", RelationshipMultiplicity.Many, typeof(Book))]
 
 namespace Exercise_12 {
     public partial class BookStoreEntities : ObjectContext {

@@ -10,12 +10,12 @@ namespace PersonnelManagement
     /// </summary>
     public partial class MainWindow
     {
-        private PersonnelManagement _personnelManagement;
+        private PersonnelManager _personnelManagement;
 
         public MainWindow()
         {
             InitializeComponent();
-            _personnelManagement = new PersonnelManagement();
+            _personnelManagement = new PersonnelManager();
             Closing += WindowClosing;
 
             // Every loaded person goes into both the management list and the ListBox so the two

@@ -3,7 +3,7 @@ using System;
 namespace PersonnelManagement
 {
     /// <summary>
-    /// Also a known type in PersonnelManagement.CreateSerializer.
+    /// Also a known type in PersonnelManager.CreateSerializer.
     /// </summary>
     [Serializable]
     public sealed class PermanentEmployee : Person, IPromotable

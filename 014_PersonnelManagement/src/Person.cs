@@ -4,7 +4,7 @@ namespace PersonnelManagement
 {
     /// <summary>
     /// Abstract base for both employee kinds. Subtypes must also be listed as known types in
-    /// PersonnelManagement.CreateSerializer, or they cannot be saved.
+    /// PersonnelManager.CreateSerializer, or they cannot be saved.
     /// </summary>
     [Serializable] // needed in order to be able to serialize the persons
     public abstract class Person

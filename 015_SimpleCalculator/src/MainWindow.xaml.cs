@@ -66,10 +66,9 @@ namespace SimpleCalculator
             Button btn = sender as Button;
             if (btn == null) return;
             // Digit buttons are not focusable, so the text box the user last clicked keeps focus
-            // and receives the digit. Each press replaces the whole text rather than appending, so
-            // one press yields one digit.
+            // and receives the digit. Each press appends its digit to the text.
             IInputElement focusedControl = FocusManager.GetFocusedElement(this);
-            if (focusedControl is TextBox) (focusedControl as TextBox).Text = btn.Content.ToString();
+            if (focusedControl is TextBox) (focusedControl as TextBox).Text += btn.Content.ToString();
         }
 
         private void ButtonEquals_Click(object sender, RoutedEventArgs e)

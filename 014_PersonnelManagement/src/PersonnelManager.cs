@@ -7,7 +7,7 @@ using System.Runtime.Serialization;
 
 namespace PersonnelManagement
 {
-    public class PersonnelManagement:IEnumerable<Person>
+    public class PersonnelManager:IEnumerable<Person>
     {
         /// <summary>
         /// Walks the live list without a copy, so changes made during enumeration are visible.
@@ -63,7 +63,7 @@ namespace PersonnelManagement
 
         private List<Person> _persons;
 
-        public PersonnelManagement()
+        public PersonnelManager()
         {
             _persons = new List<Person>();
         }
