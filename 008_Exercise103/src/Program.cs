@@ -13,7 +13,8 @@ namespace Exercise_10_3
             do
             {
                 ShowMenu();
-                choice = Console.ReadLine();
+                // The end of input counts as "e", so the menu does not loop on it.
+                choice = Console.ReadLine() ?? "e";
                 Console.WriteLine();
 
                 // Input must match exactly, so "E" or " 1" falls to the default branch.

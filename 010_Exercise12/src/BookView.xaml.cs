@@ -60,6 +60,9 @@ namespace Exercise_12
                 using (var bookStoreEntities = new BookStoreEntities())
                 {
                     var deletableBook = bookStoreEntities.Book.FirstOrDefault(aBook => aBook.ID == selectedBook.ID);
+                    // A book no longer in the database only leaves the list.
+                    if (deletableBook == null)
+                        return;
                     bookStoreEntities.Book.DeleteObject(deletableBook);
                     bookStoreEntities.SaveChanges();
                 }
@@ -101,6 +104,9 @@ namespace Exercise_12
                 using (var bookStoreEntities = new BookStoreEntities())
                 {
                     var updateableBook = bookStoreEntities.Book.FirstOrDefault(aBook => aBook.ID == selectedBook.ID);
+                    // A book no longer in the database is left as it is.
+                    if (updateableBook == null)
+                        return;
                     updateableBook.Title = TextBoxTitle.Text;
                     updateableBook.Description = TextBoxDescription.Text;
                     updateableBook.Price = decimal.Parse(TextBoxPrice.Text);

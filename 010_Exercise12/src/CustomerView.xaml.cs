@@ -66,6 +66,9 @@ namespace Exercise_12
                     // The edit is made on a copy loaded by ID in this context, because the listed
                     // object is detached and changes to it alone would not be saved.
                     var updateableCustomer = bookStoreEntities.Customer.FirstOrDefault(aCustomer => aCustomer.ID == selectedCustomer.ID);
+                    // A customer no longer in the database is left as it is.
+                    if (updateableCustomer == null)
+                        return;
                     updateableCustomer.FirstName = TextBoxFirstName.Text;
                     updateableCustomer.LastName = TextBoxLastName.Text;
                     // The listed copy is changed by hand so the grid shows the new names without a

@@ -36,12 +36,14 @@ namespace PersonnelManagement
         private void btnCalculateSalary_Click(object sender, RoutedEventArgs e)
         {
             Person p = GetInitializedPerson();
+            if (p == null) return;
             txtBxTotalSalary.Text = _personnelManagement.CalculateSalary(p).ToString();
         }
 
         private void btnPromote_Click(object sender, RoutedEventArgs e)
         {
             Person p = GetInitializedPerson();
+            if (p == null) return;
             // Both shown Person subtypes implement IPromotable. The else branch only serves other
             // subtypes.
             IPromotable promotable = null;
@@ -60,10 +62,15 @@ namespace PersonnelManagement
             string firstName = txtBxFirstName.Text;
             string lastName = txtBxLastName.Text;
             string address = txtBxAddress.Text;
-            // Parse throws on empty, non-numeric or out-of-range text. A negative age fails
-            // because the type is uint. Parsing uses the current culture.
-            uint age = uint.Parse(txtBxAge.Text);
-            decimal hourlyRate = decimal.Parse(txtBxHourlyRate.Text);
+            // Empty, non-numeric or out-of-range text gives a message and no person. A negative age
+            // fails because the type is uint. Parsing uses the current culture.
+            uint age;
+            decimal hourlyRate;
+            if (!uint.TryParse(txtBxAge.Text, out age) || !decimal.TryParse(txtBxHourlyRate.Text, out hourlyRate))
+            {
+                MessageBox.Show("Bitte ein gültiges Alter und einen gültigen Stundenlohn eingeben");
+                return null;
+            }
 
             // IsChecked is bool?, so null counts as not checked and produces a Freelancer.
             if (rdbtnPermanentEmployee.IsChecked == true)
@@ -85,6 +92,7 @@ namespace PersonnelManagement
         private void btnAdd_Click(object sender, RoutedEventArgs e)
         {
             Person p = GetInitializedPerson();
+            if (p == null) return;
             // The ListBox only gets the entry if the management list accepted it, which keeps
             // duplicates out of both.
             if (_personnelManagement.Add(p))
