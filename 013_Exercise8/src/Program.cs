@@ -12,17 +12,17 @@ namespace Exercise_8
         static void Main(string[] args)
         {
             string path = Assembly.GetExecutingAssembly().Location;
-            string root = System.IO.Path.GetDirectoryName(path);
-            string FilePath = Path.Combine(root, "MyFriends.xml");
+            string root = Path.GetDirectoryName(path);
+            string filePath = Path.Combine(root, "MyFriends.xml");
 
             // The XML file is looked up beside the executing assembly, not in the working
             // directory.
-            XDocument doc = XDocument.Load(FilePath);
+            XDocument doc = XDocument.Load(filePath);
 
             List<Friend> friends = new List<Friend>();
-            var x = doc.Element("Friends").Elements("Friend");
+            var friendElements = doc.Element("Friends").Elements("Friend");
            
-            foreach (XElement f in x)
+            foreach (XElement f in friendElements)
             {
                 Friend aFriend = new Friend();
                 aFriend.FirstName = f.Element("FirstName").Value;
@@ -31,7 +31,7 @@ namespace Exercise_8
                 aFriend.Address = f.Element("Address").Value;
                 // Any value other than "male" in any casing, including an empty one, becomes
                 // Female.
-                aFriend.Gender = f.Element("Gender").Value.ToUpper().Equals("MALE") ? Gender.Male : Gender.Female; ;
+                aFriend.Gender = f.Element("Gender").Value.ToUpper().Equals("MALE") ? Gender.Male : Gender.Female;
                 // Friendship is measured up to the current time, so results change from run to
                 // run.
                 aFriend.Friendship = DateTime.Now.Subtract(DateTime.Parse(f.Attribute("since").Value));
@@ -63,7 +63,7 @@ namespace Exercise_8
             Console.WriteLine("Alle Freunde, die beste Freunde sind:");
             // Max is evaluated again for each friend; on an empty list FirstOrDefault yields null
             // and Max is never reached.
-            Console.WriteLine(friends.Where(TBD => TBD.Friendship.Equals(friends.Max(candidate => candidate.Friendship))).FirstOrDefault());
+            Console.WriteLine(friends.Where(friend => friend.Friendship.Equals(friends.Max(candidate => candidate.Friendship))).FirstOrDefault());
 
 
 
