@@ -10,19 +10,19 @@ namespace PersonnelManagement
     /// </summary>
     public partial class MainWindow
     {
-        private PersonnelManager _personnelManagement;
+        private PersonnelManager _personnelManager;
 
         public MainWindow()
         {
             InitializeComponent();
-            _personnelManagement = new PersonnelManager();
+            _personnelManager = new PersonnelManager();
             Closing += WindowClosing;
 
             // Every loaded person goes into both the management list and the ListBox so the two
             // stay matched.
-            foreach (var p in _personnelManagement.Load())
+            foreach (var p in _personnelManager.Load())
             {
-                _personnelManagement.Add(p);
+                _personnelManager.Add(p);
                 lstBxEmployees.Items.Add(p);
             }
         }
@@ -30,14 +30,14 @@ namespace PersonnelManagement
         private void WindowClosing(object sender, CancelEventArgs e)
         {
             // The ListBox items are what gets saved, so both collections must be kept in step.
-            _personnelManagement.Save(lstBxEmployees.Items.OfType<Person>());
+            _personnelManager.Save(lstBxEmployees.Items.OfType<Person>());
         }
 
         private void btnCalculateSalary_Click(object sender, RoutedEventArgs e)
         {
             Person p = GetInitializedPerson();
             if (p == null) return;
-            txtBxTotalSalary.Text = _personnelManagement.CalculateSalary(p).ToString();
+            txtBxTotalSalary.Text = _personnelManager.CalculateSalary(p).ToString();
         }
 
         private void btnPromote_Click(object sender, RoutedEventArgs e)
@@ -51,7 +51,7 @@ namespace PersonnelManagement
             if (p is IPromotable)
             {
                 promotable = p as IPromotable;
-                txtBxPromotion.Text = _personnelManagement.Promote(promotable);
+                txtBxPromotion.Text = _personnelManager.Promote(promotable);
             }
             else
                 txtBxPromotion.Text = "Kann nicht befördert werden.";
@@ -95,7 +95,7 @@ namespace PersonnelManagement
             if (p == null) return;
             // The ListBox only gets the entry if the management list accepted it, which keeps
             // duplicates out of both.
-            if (_personnelManagement.Add(p))
+            if (_personnelManager.Add(p))
             {
                 lstBxEmployees.Items.Add(p);
             }
@@ -110,7 +110,7 @@ namespace PersonnelManagement
                 return;
             }
 
-            if (_personnelManagement.Remove(person))
+            if (_personnelManager.Remove(person))
             {
                 lstBxEmployees.Items.Remove(person);
                 // Clears the inputs and the results, and restores the default type.

@@ -134,11 +134,11 @@ namespace PersonnelManagement
             using (var fs = new FileStream(@"C:\Employees.dat", FileMode.Open, FileAccess.Read))
             {
                 var serializer = CreateSerializer();
-                var persons1 = (ArrayList) serializer.ReadObject(fs);
-                var persons2 = new List<Person>();
-                foreach (var p in persons1)
-                    persons2.Add((Person) p);
-                return persons2;
+                var storedPersons = (ArrayList) serializer.ReadObject(fs);
+                var persons = new List<Person>();
+                foreach (var p in storedPersons)
+                    persons.Add((Person) p);
+                return persons;
             }
         }
     }
