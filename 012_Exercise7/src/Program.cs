@@ -63,25 +63,21 @@ namespace Exercise_7
 
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
         {
-            return ((IEnumerable<FriendInfo>)this).GetEnumerator();
+            return GetEnumerator();
         }
 
         public IEnumerator<FriendInfo> GetEnumerator() => new FriendQueueEnumerator<FriendInfo>(_friends);
 
-        /// <summary>
-        /// Inside this class the type parameter named FriendInfo hides the outer FriendInfo class,
-        /// so the cast at the Current property targets the type parameter.
-        /// </summary>
-        private class FriendQueueEnumerator<FriendInfo> : IEnumerator<FriendInfo>
+        private class FriendQueueEnumerator<T> : IEnumerator<T>
         {
-            private List<FriendInfo> _friends;
+            private List<T> _friends;
             private int _pointer;
 
-            internal FriendQueueEnumerator(IEnumerable<FriendInfo> queue)
+            internal FriendQueueEnumerator(IEnumerable<T> queue)
             {
                 // Copies the items, so each enumeration walks a snapshot, and enqueuing or
                 // dequeuing during a foreach neither changes that pass nor throws.
-                _friends = new List<FriendInfo>(queue);
+                _friends = new List<T>(queue);
                 _pointer = -1;
             }
 
@@ -99,7 +95,7 @@ namespace Exercise_7
 
             public void Reset() => _pointer = -1;
 
-            FriendInfo IEnumerator<FriendInfo>.Current => (FriendInfo)Current;
+            T IEnumerator<T>.Current => (T)Current;
 
             public void Dispose()
             {
