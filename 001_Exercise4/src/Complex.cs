@@ -6,8 +6,6 @@ namespace Exercise_4
 
         private double _imaginary;
 
-        private static uint _instanceCounter = 0;
-
         public Complex(double real, double imaginary)
         {
             this._real = real;

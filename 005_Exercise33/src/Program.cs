@@ -12,7 +12,7 @@ namespace Exercise_3_3 {
             int nenner;
             // Non-numeric input and limits of 2 or less end the program at once, without waiting
             // for a key press.
-            if ((!int.TryParse(eingabetext, out grenzwert) || grenzwert <= 2)) {
+            if (!int.TryParse(eingabetext, out grenzwert) || grenzwert <= 2) {
                 Console.WriteLine("Ungültiger Wert eingegeben");
                 return;
             }
